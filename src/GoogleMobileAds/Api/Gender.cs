@@ -1,0 +1,17 @@
+#region
+
+
+#endregion
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Value set for a user's gender.
+    /// </summary>
+    public enum Gender
+    {
+        Unknown,
+        Male,
+        Female
+    }
+}
