@@ -35,6 +35,7 @@ namespace UnityEngine
             foreach (var r in active.Select(g => g.GetComponent<Rigidbody>()).Where(r => r != null && !r.isKinematic))
                 r.transform.position.x += r.velocity.x * Time.deltaTime;
             Time.time += Time.deltaTime;
+            // A reload empties the list: what the old scene left waiting is dropped.
             foreach (var due in Invokes.Where(i => i.at <= Time.time).ToList())
                 if (Invokes.Remove(due))
                     Call(due.who, due.method);
