@@ -83,7 +83,7 @@ public static class Escena
         var objeto = Objeto(nombre);
         objeto.AddComponent<Camera>().orthographicSize = 7;
         var camara = objeto.AddComponent<camara>();
-        (camara.pitch, camara.Separacion, camara.velocidadMinima, camara.velocidadMaxima) = (0.5f, 7, 3, 10);
+        (camara.velocidadMinima, camara.velocidadMaxima) = (3, 10);
         return objeto;
     }
 
