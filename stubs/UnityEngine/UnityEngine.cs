@@ -146,8 +146,8 @@ namespace UnityEngine
             Engine.LoadScene(name);
         }
 
-        public static void OpenURL(string url) => Console.WriteLine("Open URL " + (Engine.Url = url));
+        public static void OpenURL(string url) => Engine.Url = url;
 
-        public static void Quit() => Console.WriteLine("Quit: " + (Engine.Quit = true));
+        public static void Quit() => Engine.Quit = true;
     }
 }
