@@ -51,6 +51,11 @@ public class Vehiculo : MonoBehaviour {
 			GameObject.Find("EstadoJuego").GetComponent<EstadoJuego> ().SumaPuntos ();
 		}
 	}
+	void OnTriggerExit (Collider other){
+		if (other.gameObject.tag == "pinchos") {
+			dentro=false;
+		}
+	}
 
 	public void SinGasolina(){
 		GetComponent<AudioSource>().clip=sinGasoil;

@@ -74,6 +74,9 @@ public class Trabajos
         Frames(false, 3);
         Entra("Coche", "extra");
         Frames(true, 3);
+        Entra("Coche", "pinchos");
+        GameObject.Find("Coche").SendMessage("OnTriggerExit", Get<Collider>("pinchos"));
+        Frames(true, 1);
         Muestra("gameOver False");
     }
 
