@@ -56,11 +56,8 @@ public class camara : MonoBehaviour {
 		GetComponent<AudioSource> ().pitch = pitch;
 		GetComponent<Camera> ().orthographicSize=Enfoque;
 		// Only x follows the car, offset by Separacion, so the camera keeps its height and depth.
-		Vector3 nuevaPosicion = new Vector3 (Coche.position.x + Separacion,
-		                                     transform.position.y,
-		                                     transform.position.z);
-		
-		transform.position = new Vector3 (nuevaPosicion.x,
-		                                  nuevaPosicion.y, nuevaPosicion.z);
+		transform.position = new Vector3 (Coche.position.x + Separacion,
+		                                  transform.position.y,
+		                                  transform.position.z);
 	}
 }
